@@ -32,6 +32,7 @@ namespace TimeIsMoney
 			this.chkPaid = new KryptonCheckBox();
 			this.btnClose = new KryptonButton();
 			this.btnSave = new KryptonButton();
+			this.kryptonButton1 = new KryptonButton();
 			this.txtNotes = new KryptonTextBox();
 			this.kryptonLabel8 = new KryptonLabel();
 			this.kryptonLabel7 = new KryptonLabel();
@@ -132,6 +133,7 @@ namespace TimeIsMoney
 			this.kryptonGroup2.Panel.Controls.Add(this.chkPaid);
 			this.kryptonGroup2.Panel.Controls.Add(this.btnClose);
 			this.kryptonGroup2.Panel.Controls.Add(this.btnSave);
+			this.kryptonGroup2.Panel.Controls.Add(this.kryptonButton1);
 			this.kryptonGroup2.Panel.Padding = new Padding(10);
 			this.kryptonGroup2.Size = new Size(649, 53);
 			this.kryptonGroup2.TabIndex = 34;
@@ -169,6 +171,18 @@ namespace TimeIsMoney
 			this.btnSave.Values.ImageStates.ImageCheckedTracking = null;
 			this.btnSave.Values.Text = "Save";
 			this.btnSave.Click += new EventHandler(this.btnSave_Click);
+			this.kryptonButton1.Location = new Point(355, 9);
+			this.kryptonButton1.Name = "kryptonButton1";
+			this.kryptonButton1.Size = new Size(90, 31);
+			this.kryptonButton1.TabIndex = 2;
+			this.kryptonButton1.Text = "Delete";
+			this.kryptonButton1.Values.ExtraText = "";
+			this.kryptonButton1.Values.Image = null;
+			this.kryptonButton1.Values.ImageStates.ImageCheckedNormal = null;
+			this.kryptonButton1.Values.ImageStates.ImageCheckedPressed = null;
+			this.kryptonButton1.Values.ImageStates.ImageCheckedTracking = null;
+			this.kryptonButton1.Values.Text = "Delete";
+			this.kryptonButton1.Click += new EventHandler(this.kryptonButton1_Click);
 			this.txtNotes.Location = new Point(405, 83);
 			this.txtNotes.Multiline = true;
 			this.txtNotes.Name = "txtNotes";

@@ -33,6 +33,7 @@ namespace TimeIsMoney
 		private KryptonGroup kryptonGroup2;
 		private KryptonButton btnClose;
 		private KryptonButton btnSave;
+		private KryptonButton kryptonButton1;
 		private KryptonComboBox cboClient;
 		private DateTimePicker dtStart;
 		private DateTimePicker dtEnd;

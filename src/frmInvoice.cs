@@ -38,6 +38,7 @@ namespace TimeIsMoney
         private KryptonGroup kryptonGroup2;
         private KryptonButton btnClose;
         private KryptonButton btnSave;
+        private KryptonButton kryptonButton1;
         private KryptonGroup kryptonGroup3;
         private KryptonHeaderGroup kryptonHeaderGroup1;
         private System.Windows.Forms.TabControl tabControl1;
@@ -588,6 +589,7 @@ namespace TimeIsMoney
             this.kryptonGroup2 = new KryptonGroup();
             this.btnClose = new KryptonButton();
             this.btnSave = new KryptonButton();
+            this.kryptonButton1 = new KryptonButton();
             this.cbostatus = new KryptonComboBox();
             this.kryptonLabel5 = new KryptonLabel();
             this.dtPaid = new System.Windows.Forms.DateTimePicker();
@@ -932,6 +934,7 @@ namespace TimeIsMoney
             // 
             this.kryptonGroup2.Panel.Controls.Add(this.btnClose);
             this.kryptonGroup2.Panel.Controls.Add(this.btnSave);
+            this.kryptonGroup2.Panel.Controls.Add(this.kryptonButton1);
             this.kryptonGroup2.Panel.Padding = new System.Windows.Forms.Padding(10);
             this.kryptonGroup2.Size = new System.Drawing.Size(666, 53);
             this.kryptonGroup2.TabIndex = 61;
@@ -966,6 +969,21 @@ namespace TimeIsMoney
             this.btnSave.Values.ImageStates.ImageCheckedTracking = null;
             this.btnSave.Values.Text = "Save";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // kryptonButton1
+            // 
+            this.kryptonButton1.Location = new System.Drawing.Point(372, 10);
+            this.kryptonButton1.Name = "kryptonButton1";
+            this.kryptonButton1.Size = new System.Drawing.Size(90, 31);
+            this.kryptonButton1.TabIndex = 2;
+            this.kryptonButton1.Text = "Delete";
+            this.kryptonButton1.Values.ExtraText = "";
+            this.kryptonButton1.Values.Image = null;
+            this.kryptonButton1.Values.ImageStates.ImageCheckedNormal = null;
+            this.kryptonButton1.Values.ImageStates.ImageCheckedPressed = null;
+            this.kryptonButton1.Values.ImageStates.ImageCheckedTracking = null;
+            this.kryptonButton1.Values.Text = "Delete";
+            this.kryptonButton1.Click += new System.EventHandler(this.kryptonButton1_Click);
             // 
             // cbostatus
             // 
