@@ -55,6 +55,32 @@ namespace TimeIsMoney.Tests
         }
     }
 
+    /// <summary>
+    /// The program reads its report templates from AppRes beside the program, which under the test
+    /// host is the host's own folder: while the report tests run, the built templates stand there.
+    /// </summary>
+    public sealed class Templates : IDisposable
+    {
+        private readonly string folder = Path.Combine(Application.StartupPath, "AppRes");
+        private readonly bool placed;
+
+        public Templates()
+        {
+            if (Directory.Exists(folder))
+                return;
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppRes")))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            placed = true;
+        }
+
+        public void Dispose()
+        {
+            if (placed)
+                Directory.Delete(folder, true);
+        }
+    }
+
     /// <summary>Reaches a form's private controls and handlers, as its own code does.</summary>
     internal static class Ui
     {
