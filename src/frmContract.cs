@@ -284,7 +284,8 @@ namespace TimeIsMoney
 			{
 				OleDbCommand oleDbCommand = new OleDbCommand();
 				oleDbCommand.Connection = this.conn;
-				// Removes only the contract row with this ID, after the user confirms.
+				// Removes the contract row with this ID, after the user confirms. The database's
+				// triggers remove its time sheets and invoice lines.
 				string commandText = "DELETE FROM tblContracts WHERE [ID]=" + this.FPK.ToString();
 				oleDbCommand.CommandText = commandText;
 				oleDbCommand.ExecuteNonQuery();

@@ -34,12 +34,14 @@ namespace TimeIsMoney
         }
 
         /// <summary>
-        /// Shows a form unless its own constructor has already disposed it.
+        /// Shows a form unless its own constructor has already disposed it. The forms close by
+        /// disposing themselves, which under Mono leaves this window disabled after ShowDialog.
         /// </summary>
-        private static void ShowForm(Form f)
+        private void ShowForm(Form f)
         {
             if (!f.IsDisposed)
                 f.ShowDialog();
+            Enabled = true;
         }
 
         private void btnGlobal_Click(object sender, EventArgs e)
