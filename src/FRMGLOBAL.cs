@@ -186,6 +186,7 @@ namespace TimeIsMoney
             myCommand.Parameters.AddWithValue("?", txtEmail.Text);
             myCommand.Parameters.AddWithValue("?", txtWeb.Text);
             myCommand.ExecuteNonQuery();
+            cn.Close();
             LoadBlankGlobals();
         }
 

@@ -331,6 +331,7 @@ namespace TimeIsMoney
 			StreamReader sr = new StreamReader (Application.StartupPath + "\\AppRes\\invoice.html");
 
 			string sHTML = sr.ReadToEnd();
+			sr.Close();
 			string sLines = "";
 
 			double invoiceTotal = 0.0;
@@ -497,6 +498,7 @@ namespace TimeIsMoney
 			StreamReader sr = new StreamReader (Application.StartupPath + "\\AppRes\\contracttimereport.html");
 
 			string sHTML = sr.ReadToEnd();
+			sr.Close();
 			string sLines = "";
 			string strContract = "";
 			
@@ -598,6 +600,7 @@ namespace TimeIsMoney
 			StreamReader sr = new StreamReader(Application.StartupPath + "\\AppRes\\clientcontracts.html");
 
 			string sHTML = sr.ReadToEnd();
+			sr.Close();
 			string sLines = "";
 
 			// Get client details
@@ -695,6 +698,7 @@ namespace TimeIsMoney
 			StreamReader sr = new StreamReader(Application.StartupPath + "\\AppRes\\ClientDetailsReport.html");
 
 			string sHTML = sr.ReadToEnd();
+			sr.Close();
 			
 			// Open DB
 

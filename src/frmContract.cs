@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -54,13 +55,15 @@ namespace TimeIsMoney
 			try
 			{
 				// Index 0 throws when the client list is empty, so this catch is the "no clients"
-				// check. LoadData still runs after the form is disposed.
+				// check.
 				this.cboClient.SelectedIndex = 0;
 			}
 			catch
 			{
 				MessageBox.Show("You must create a Client before adding a contract.");
+				this.conn.Close();
 				base.Dispose();
+				return;
 			}
 			this.LoadData();
 		}
@@ -72,7 +75,7 @@ namespace TimeIsMoney
 			oleDbCommand.CommandText = "SELECT * FROM tblClients ORDER BY [ClientName] asc";
 			// Column 0 is read as the client ID and column 1 as the client name, so the tblClients
 			// column order must stay that way.
-			OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader(CommandBehavior.CloseConnection);
+			OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
 			this.cboClient.Items.Clear();
 			while (oleDbDataReader.Read())
 			{
@@ -82,11 +85,13 @@ namespace TimeIsMoney
 					Value = oleDbDataReader.GetInt32(0)
 				});
 			}
+			oleDbDataReader.Close();
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)
 		{
 			// Disposing closes the form without saving.
+			this.conn.Close();
 			base.Dispose();
 		}
 
@@ -96,7 +101,10 @@ namespace TimeIsMoney
 			// failure it stays open with the message.
 			if (this.IsValid())
 			{
-				this.SaveData();
+				if (!this.SaveData())
+				{
+					return;
+				}
 				this.PreloadData();
 				this.conn.Close();
 				base.Dispose();
@@ -138,7 +146,7 @@ namespace TimeIsMoney
 			return result;
 		}
 
-		private void SaveData()
+		private bool SaveData()
 		{
 			try
 			{
@@ -165,7 +173,7 @@ namespace TimeIsMoney
 						"',",
 						objectCbo.Value.ToString(),
 						",",
-						this.txtRate.Value.ToString(),
+						this.txtRate.Value.ToString(CultureInfo.InvariantCulture),
 						",'",
 						this.ChkString(this.txtNotes.Text),
 						"',#",
@@ -173,7 +181,7 @@ namespace TimeIsMoney
 						"#,#",
 						this.inDate(this.dtEnd.Value),
 						"#,",
-						this.txtprice.Value.ToString(),
+						this.txtprice.Value.ToString(CultureInfo.InvariantCulture),
 						",",
 						num,
 						")"
@@ -190,7 +198,7 @@ namespace TimeIsMoney
 						"', [ClientID]=",
 						objectCbo.Value.ToString(),
 						", [HourRate]=",
-						this.txtRate.Value.ToString(),
+						this.txtRate.Value.ToString(CultureInfo.InvariantCulture),
 						", [ContractBrief]='",
 						this.ChkString(this.txtNotes.Text),
 						"', [DateStart]=#",
@@ -198,7 +206,7 @@ namespace TimeIsMoney
 						"#, [DateEnd]=#",
 						this.inDate(this.dtEnd.Value),
 						"#, [Cost]=",
-						this.txtprice.Value.ToString(),
+						this.txtprice.Value.ToString(CultureInfo.InvariantCulture),
 						", [paid]=",
 						num.ToString(),
 						" WHERE [ID]=",
@@ -207,6 +215,7 @@ namespace TimeIsMoney
 				}
 				oleDbCommand.CommandText = commandText;
 				oleDbCommand.ExecuteNonQuery();
+				return true;
 			}
 			catch (OleDbException ex)
 			{
@@ -225,6 +234,7 @@ namespace TimeIsMoney
 					MessageBox.Show(ex2.Message);
 				}
 			}
+			return false;
 		}
 
 		private void LoadData()
@@ -234,7 +244,7 @@ namespace TimeIsMoney
 				OleDbCommand oleDbCommand = new OleDbCommand();
 				oleDbCommand.Connection = this.conn;
 				oleDbCommand.CommandText = "SELECT * FROM tblContracts WHERE [ID]=" + this.FPK.ToString();
-				OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader(CommandBehavior.CloseConnection);
+				OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
 				while (oleDbDataReader.Read())
 				{
 					// These ordinals follow the tblContracts column order: 1 ref, 2 name, 3 client
@@ -255,6 +265,7 @@ namespace TimeIsMoney
 						this.chkPaid.Checked = true;
 					}
 				}
+				oleDbDataReader.Close();
 			}
 			catch (OleDbException ex)
 			{

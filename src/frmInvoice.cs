@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using TimeIsMoney;
@@ -128,7 +129,7 @@ namespace TimeIsMoney
             c.Connection = conn;
             c.CommandText = "SELECT * FROM tblClients ORDER BY [ClientName] asc";
 
-            System.Data.OleDb.OleDbDataReader r = c.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+            System.Data.OleDb.OleDbDataReader r = c.ExecuteReader();
             cboClient.Items.Clear();
 
             while (r.Read())
@@ -140,6 +141,7 @@ namespace TimeIsMoney
 
                 cboClient.Items.Add(item);
             }
+            r.Close();
         }
 
         private void LoadContracts(int Client)
@@ -150,7 +152,7 @@ namespace TimeIsMoney
             c.CommandText = "SELECT * FROM tblContracts where [Paid]=0 and [ClientID]=? ORDER BY [ContractName] asc";
             c.Parameters.AddWithValue("?", Client);
 
-            System.Data.OleDb.OleDbDataReader r = c.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+            System.Data.OleDb.OleDbDataReader r = c.ExecuteReader();
             cboContract.Items.Clear();
 
             while (r.Read())
@@ -161,6 +163,7 @@ namespace TimeIsMoney
 
                 cboContract.Items.Add(item);
             }
+            r.Close();
         }
 
         /// <summary>
@@ -173,11 +176,12 @@ namespace TimeIsMoney
             c.Connection = conn;
             c.CommandText = "SELECT top 1 * FROM tblInvoice order by [ID] desc";
 
-            System.Data.OleDb.OleDbDataReader r = c.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+            System.Data.OleDb.OleDbDataReader r = c.ExecuteReader();
             while (r.Read())
             {
                 FPK = Convert.ToInt32(r[0].ToString());
             }
+            r.Close();
         }
 
         private void PreloadData()
@@ -217,7 +221,7 @@ namespace TimeIsMoney
                 c.CommandText = "SELECT * FROM tblInvoice WHERE [ID]=?";
                 c.Parameters.AddWithValue("?", FPK);
 
-                System.Data.OleDb.OleDbDataReader r = c.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                System.Data.OleDb.OleDbDataReader r = c.ExecuteReader();
                 while (r.Read())
                 {
                     txtPO.Text = r[1].ToString();
@@ -234,6 +238,7 @@ namespace TimeIsMoney
 
                     setcboval(Convert.ToInt32(r[6].ToString()), cboClient);
                 }
+                r.Close();
             }
             catch (System.Data.OleDb.OleDbException e)
             {
@@ -287,9 +292,11 @@ namespace TimeIsMoney
         private void AddLine(string lineText, double amount, int ContractID)
         {
             // A line needs an invoice ID, so an unsaved invoice is stored first. SaveData then
-            // refreshes FPK from the newest invoice row.
+            // refreshes FPK from the newest invoice row. An invoice still unsaved gets no line.
             if (FPK == 0)
                 SaveData();
+            if (FPK == 0)
+                return;
 
             try
             {
@@ -386,6 +393,7 @@ namespace TimeIsMoney
 
         private void btnClose_Click(object sender, EventArgs e)
         {
+            conn.Close();
             Dispose();
         }
 
@@ -410,7 +418,7 @@ namespace TimeIsMoney
                 cmd.CommandText = "SELECT * FROM tblContracts WHERE [ID]=?";
                 cmd.Parameters.AddWithValue("?", c.Value);
 
-                System.Data.OleDb.OleDbDataReader r = cmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+                System.Data.OleDb.OleDbDataReader r = cmd.ExecuteReader();
                 while (r.Read())
                 {
                     txt = r[2].ToString();
@@ -419,6 +427,7 @@ namespace TimeIsMoney
                     // row, the line is added with empty text and 0.
                     value = Convert.ToDouble(r[8].ToString());
                 }
+                r.Close();
 
                 AddLine(txt, value, contractID);
 
@@ -431,10 +440,12 @@ namespace TimeIsMoney
 
         private void btnAddOther_Click(object sender, EventArgs e)
         {
-            // An empty description adds nothing.
-            if (txtDesc.Text != "")
+            // An empty description, or a value that is not a number, adds nothing. The value is read
+            // with '.' as the decimal point, the one key that txtValue_KeyPress lets through.
+            double amount;
+            if (txtDesc.Text != "" && double.TryParse(txtValue.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out amount))
             {
-                AddLine(txtDesc.Text, Convert.ToDouble(txtValue.Text), 0);
+                AddLine(txtDesc.Text, amount, 0);
 
                 txtDesc.Text = "";
                 txtValue.Text = "0";
@@ -448,7 +459,7 @@ namespace TimeIsMoney
             c.CommandText = "SELECT * FROM tblInvoiceLines WHERE [InvoiceID]=?";
             c.Parameters.AddWithValue("?", FPK);
 
-            System.Data.OleDb.OleDbDataReader r = c.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
+            System.Data.OleDb.OleDbDataReader r = c.ExecuteReader();
             listView1.Items.Clear();
 
             // The currency symbol comes from the registry setting, with "£" as the default.
@@ -472,6 +483,7 @@ namespace TimeIsMoney
                 it.SubItems.Add(sym + amt.ToString("N2"));
                 listView1.Items.Add(it);
             }
+            r.Close();
 
             txtSub.Text = sym + subTotal.ToString("N2");
 

@@ -69,6 +69,48 @@ namespace TimeIsMoney.Tests
         }
 
         [Fact]
+        public void Save_WhereTheDecimalSeparatorIsAComma_StoresRateAndPrice()
+        {
+            Db.New();
+            Db.Exec("INSERT INTO tblClients (ClientName) VALUES (?)", "Acme");
+            using (new Culture("de-DE"))
+            using (var dialogs = new Dialogs())
+            {
+                var form = new frmContract(0);
+                Ui.SetText(form, "txtName", "Build");
+                Ui.SetText(form, "txtRef", "C1");
+                Ui.Get<NumericUpDown>(form, "txtRate").Value = 40.5m;
+                Ui.Get<NumericUpDown>(form, "txtprice").Value = 1200.25m;
+                Ui.Click(form, "btnSave");
+                var edit = new frmContract(1);
+                Ui.Get<NumericUpDown>(edit, "txtRate").Value = 41.5m;
+                Ui.Click(edit, "btnSave");
+                Assert.Empty(dialogs.Messages);
+            }
+            Assert.Equal(new object[] { 41.5, 1200.25 }, Db.Rows("SELECT HourRate, Cost FROM tblContracts").Single());
+        }
+
+        [Fact]
+        public void Save_ThatFails_KeepsTheFormAndItsInputOpen()
+        {
+            Db.New();
+            Db.Exec("INSERT INTO tblClients (ClientName) VALUES (?)", "Acme");
+            var form = new frmContract(0);
+            Ui.SetText(form, "txtName", "Build");
+            Ui.SetText(form, "txtRef", "C1");
+            Ui.Get<ComboBox>(form, "cboClient").SelectedIndex = -1;
+            using (var dialogs = new Dialogs())
+            {
+                Ui.Click(form, "btnSave");
+                Assert.Equal("No client was selected, cancelling data entry.", dialogs.Messages.Single());
+            }
+            Assert.False(form.IsDisposed);
+            Assert.Equal("Build", Ui.Text(form, "txtName"));
+            Assert.Equal(0, Db.Count("tblContracts"));
+            form.Dispose();
+        }
+
+        [Fact]
         public void NoClients_AsksForAClientFirst()
         {
             Db.New();

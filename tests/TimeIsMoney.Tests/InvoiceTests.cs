@@ -82,6 +82,33 @@ namespace TimeIsMoney.Tests
         }
 
         [Fact]
+        public void AddOther_ReadsTheValueWithAPoint_AndSkipsOneThatIsNoNumber()
+        {
+            frmInvoice form = NewInvoice();
+            using (new Culture("de-DE"))
+                foreach (string value in new[] { "50.5", "", "1.2.3" })
+                {
+                    Ui.SetText(form, "txtDesc", "Travel");
+                    Ui.SetText(form, "txtValue", value);
+                    Ui.Click(form, "btnAddOther");
+                }
+            Assert.Equal(50.5, Db.Rows("SELECT amount FROM tblInvoiceLines").Single()[0]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void AddOther_WithNoClient_AddsNoLine()
+        {
+            Db.New();
+            var form = new frmInvoice(0);
+            Ui.SetText(form, "txtDesc", "Travel");
+            Ui.SetText(form, "txtValue", "10");
+            Ui.Click(form, "btnAddOther");
+            Assert.Equal(0, Db.Count("tblInvoiceLines"));
+            form.Dispose();
+        }
+
+        [Fact]
         public void RemoveContractLine_DeletesIt_AndPutsTheContractBack()
         {
             frmInvoice form = NewInvoice();

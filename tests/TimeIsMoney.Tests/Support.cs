@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -78,6 +79,22 @@ namespace TimeIsMoney.Tests
         {
             if (placed)
                 Directory.Delete(folder, true);
+        }
+    }
+
+    /// <summary>Runs the program under another culture while it lives.</summary>
+    internal sealed class Culture : IDisposable
+    {
+        private readonly CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+        public Culture(string name)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+        }
+
+        public void Dispose()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = was;
         }
     }
 
