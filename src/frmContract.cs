@@ -48,7 +48,7 @@ namespace TimeIsMoney
 			this.InitializeComponent();
 			this.FPK = PK;
 			this.datapath = Global.DatabasePath;
-			this.connStr = ("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.datapath + ";User Id=;Password=;");
+			this.connStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + this.datapath + ";User Id=;Password=;";
 			this.conn.ConnectionString = this.connStr;
 			this.conn.Open();
 			this.LoadCombo();
@@ -115,18 +115,18 @@ namespace TimeIsMoney
 
 		private bool IsValid()
 		{
-			bool flag = true;
+			bool result = true;
 			// Only name and reference are required. Rate and price may stay at 0, and their range
 			// is limited to 0 to 100000 by the controls.
 			if (this.txtName.Text == "")
 			{
-				flag = false;
+				result = false;
 			}
 			if (this.txtRef.Text == "")
 			{
-				flag = false;
+				result = false;
 			}
-			return flag;
+			return result;
 		}
 
 		/// <summary>
@@ -135,7 +135,7 @@ namespace TimeIsMoney
 		/// </summary>
 		private string inDate(DateTime d)
 		{
-			string result = string.Concat(new string[]
+			return string.Concat(new string[]
 			{
 				d.Year.ToString(),
 				"-",
@@ -143,7 +143,6 @@ namespace TimeIsMoney
 				"-",
 				d.Day.ToString()
 			});
-			return result;
 		}
 
 		private bool SaveData()
@@ -154,12 +153,12 @@ namespace TimeIsMoney
 				oleDbCommand.Connection = this.conn;
 				string commandText = "";
 				// The paid flag is stored as a number, 1 for checked and 0 for unchecked.
-				int num = 0;
+				int paid = 0;
 				if (this.chkPaid.Checked)
 				{
-					num = 1;
+					paid = 1;
 				}
-				ObjectCbo objectCbo = this.cboClient.SelectedItem as ObjectCbo;
+				ObjectCbo client = this.cboClient.SelectedItem as ObjectCbo;
 				// An FPK of 0 means a new contract and builds an INSERT. Any other value updates
 				// the row with that ID.
 				if (this.FPK == 0)
@@ -171,7 +170,7 @@ namespace TimeIsMoney
 						"','",
 						this.ChkString(this.txtName.Text),
 						"',",
-						objectCbo.Value.ToString(),
+						client.Value.ToString(),
 						",",
 						this.txtRate.Value.ToString(CultureInfo.InvariantCulture),
 						",'",
@@ -183,7 +182,7 @@ namespace TimeIsMoney
 						"#,",
 						this.txtprice.Value.ToString(CultureInfo.InvariantCulture),
 						",",
-						num,
+						paid,
 						")"
 					});
 				}
@@ -196,7 +195,7 @@ namespace TimeIsMoney
 						"', [ContractName]='",
 						this.ChkString(this.txtName.Text),
 						"', [ClientID]=",
-						objectCbo.Value.ToString(),
+						client.Value.ToString(),
 						", [HourRate]=",
 						this.txtRate.Value.ToString(CultureInfo.InvariantCulture),
 						", [ContractBrief]='",
@@ -208,7 +207,7 @@ namespace TimeIsMoney
 						"#, [Cost]=",
 						this.txtprice.Value.ToString(CultureInfo.InvariantCulture),
 						", [paid]=",
-						num.ToString(),
+						paid.ToString(),
 						" WHERE [ID]=",
 						this.FPK.ToString()
 					});
@@ -221,17 +220,17 @@ namespace TimeIsMoney
 			{
 				MessageBox.Show(ex.Message);
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				// A null SelectedItem makes objectCbo.Value throw, and this message text is how
+				// A null SelectedItem makes client.Value throw, and this message text is how
 				// that case is told apart from other failures.
-				if (ex2.Message == "Object reference not set to an instance of an object.")
+				if (ex.Message == "Object reference not set to an instance of an object.")
 				{
 					MessageBox.Show("No client was selected, cancelling data entry.");
 				}
 				else
 				{
-					MessageBox.Show(ex2.Message);
+					MessageBox.Show(ex.Message);
 				}
 			}
 			return false;
