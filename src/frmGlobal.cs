@@ -221,9 +221,9 @@ namespace TimeIsMoney
 
         private void txtRate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, backspace (8) and '.' (46) are let through as typed keys. Text that is
+            // Only digits, backspace and '.' are let through as typed keys. Text that is
             // pasted in does not pass through this check.
-            if (!(char.IsNumber(e.KeyChar) | (e.KeyChar == 8) | (e.KeyChar == 46)))
+            if (!(char.IsNumber(e.KeyChar) | (e.KeyChar == (char)Keys.Back) | (e.KeyChar == '.')))
             {
                 e.Handled = true;
             }
@@ -232,7 +232,7 @@ namespace TimeIsMoney
         private void txtPayTerms_KeyPress(object sender, KeyPressEventArgs e)
         {
             // This uses the same filter as txtRate, so pay terms in days may contain a '.'.
-            if (!(char.IsNumber(e.KeyChar) | (e.KeyChar == 8) | (e.KeyChar == 46)))
+            if (!(char.IsNumber(e.KeyChar) | (e.KeyChar == (char)Keys.Back) | (e.KeyChar == '.')))
             {
                 e.Handled = true;
             }
@@ -240,7 +240,7 @@ namespace TimeIsMoney
 
         private void txtAcc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsNumber(e.KeyChar) | (e.KeyChar == 8) | (e.KeyChar == 46)))
+            if (!(char.IsNumber(e.KeyChar) | (e.KeyChar == (char)Keys.Back) | (e.KeyChar == '.')))
             {
                 e.Handled = true;
             }
@@ -248,7 +248,7 @@ namespace TimeIsMoney
 
         private void txtSort_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(char.IsNumber(e.KeyChar) | (e.KeyChar == 8) | (e.KeyChar == 46)))
+            if (!(char.IsNumber(e.KeyChar) | (e.KeyChar == (char)Keys.Back) | (e.KeyChar == '.')))
             {
                 e.Handled = true;
             }

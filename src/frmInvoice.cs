@@ -498,8 +498,8 @@ namespace TimeIsMoney
 
         private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Lets through digits, backspace (char 8) and '.', and drops every other key.
-            if (!(char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)8) && e.KeyChar != '.')
+            // Lets through digits, backspace and '.', and drops every other key.
+            if (!(char.IsNumber(e.KeyChar)) && (e.KeyChar != (char)Keys.Back) && e.KeyChar != '.')
             {
                 e.Handled = true;
             }
